@@ -2568,7 +2568,7 @@ namespace NoteItDown
 				return;
 			}
 			// Nur der ausgewählte Knoten
-			if (npNodeProperties.NodeProcessMode == Notes.ENodeProcessMode.OnlySelectedNode)
+			if (npNodeProperties.NodeProcessMode == Notes.ENodeProcessMode.SingleNode)
 			{
 				if (npNodeProperties.AssignForeColor == true)
 				{
