@@ -1883,8 +1883,9 @@ namespace NoteItDown
 			}
 			if (privNote.Index > 0)
 			{
+				int privIndex = privNote.Index;
 				privNote.Remove();
-				privFolder.Nodes.Insert(privNote.Index - 1, privNote);
+				privFolder.Nodes.Insert(privIndex - 1, privNote);
 				this.tvNotes.SelectedNode = privNote;
 			}
 		}
@@ -1899,8 +1900,9 @@ namespace NoteItDown
 			}
 			if (privNote.Index < (privFolder.Nodes.Count - 1))
 			{
+				int privIndex = privNote.Index;
 				privNote.Remove();
-				privFolder.Nodes.Insert(privNote.Index + 1, privNote);
+				privFolder.Nodes.Insert(privIndex + 1, privNote);
 				this.tvNotes.SelectedNode = privNote;
 			}
 		}
