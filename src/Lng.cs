@@ -46,7 +46,7 @@ class Lng
 				// Drops ".lng" (4 characters) and the folder, e.g. "C:\lng\English.lng" becomes
 				// "English".
 				CurName = sPathFile.Substring(0, sPathFile.Length - 4);
-				CurName = CurName.Substring(CurName.LastIndexOf('\\') + 1);
+				CurName = CurName.Substring(CurName.LastIndexOfAny(new char[] { '\\', '/' }) + 1);
 
 				item = mnuItem.DropDownItems.Add(CurName, null, onClick);
 				((ToolStripMenuItem)item).Checked = (CurName == CurrentLanguage);
@@ -74,7 +74,7 @@ class Lng
             foreach (string sPathFile in sLngPathFileList)
 			{
 				CurName = sPathFile.Substring(0, sPathFile.Length - 4);
-				CurName = CurName.Substring(CurName.LastIndexOf('\\') + 1);
+				CurName = CurName.Substring(CurName.LastIndexOfAny(new char[] { '\\', '/' }) + 1);
 
 				cmbComboBox.Items.Add(CurName);
 			}
