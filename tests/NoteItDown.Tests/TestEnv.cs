@@ -26,6 +26,9 @@ namespace NoteItDown.Tests
         /// <summary>Writes the cfg and returns the new user-data folder, with a trailing backslash.</summary>
         public static string Prepare(string db = null, string settings = null)
         {
+            // Earlier tests' fonts and bitmaps are finalized now, not while this test draws.
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
             // A dialog that an earlier test waited for in vain must not be answered here.
             foreach (Timer pending in Pending) pending.Dispose();
             Pending.Clear();
