@@ -8,7 +8,7 @@ namespace NoteItDown.Tests
     public class WindowTests
     {
         [Fact]
-        public void WordWrapTopMostAndWindowPlaceComeBackAtTheNextStart()
+        public void WordWrapTopMostWindowPlaceTermsAndColoursComeBackAtTheNextStart()
         {
             formMain form = TestEnv.OpenMain(TestEnv.ThreeNotes);
             RichTextBox editor = TestEnv.Get<RichTextBox>(form, "rtfEdit");
@@ -18,6 +18,8 @@ namespace NoteItDown.Tests
             Assert.False(TestEnv.Get<ToolStripButton>(form, "tbNoteWordWrap").Checked);
             TestEnv.Click(form, "mnuViewTopMost_Click");
             Assert.True(form.TopMost);
+            TestEnv.Get<ToolStripComboBox>(form, "tbNoteIncSearch").ComboBox.Items.Add("kept term");
+            TestEnv.Get<ColorDialog>(form, "dlgColor").CustomColors = new[] { 0x123456 };
             form.Location = new Point(40, 50);
             form.Size = new Size(640, 480);
             Assert.Equal(40, Settings.Window.Left);
@@ -29,6 +31,8 @@ namespace NoteItDown.Tests
             Assert.True(form.TopMost);
             Assert.Equal(new Point(40, 50), form.Location);
             Assert.Equal(new Size(640, 480), form.Size);
+            Assert.Equal("kept term", TestEnv.Get<ToolStripComboBox>(form, "tbNoteIncSearch").ComboBox.Items[0]);
+            Assert.Equal(0x123456, TestEnv.Get<ColorDialog>(form, "dlgColor").CustomColors[0]);
             TestEnv.Close(form);
         }
 
