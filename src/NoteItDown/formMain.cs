@@ -1632,6 +1632,8 @@ namespace NoteItDown
 
 		private void tvNotes_AfterSelect(object sender, TreeViewEventArgs e)
 		{
+			// The shown note is stored before another one is shown; the Tag still names it here.
+			this.UpdateNote();
 			// Only real notes enable the editor and formatting. Folders and the root clear the
 			// editor and set its Tag to null.
 			bool privValidNote = Notes.TreeNodeIsValidNote(e.Node);

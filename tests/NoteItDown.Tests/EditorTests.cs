@@ -163,6 +163,28 @@ namespace NoteItDown.Tests
         }
 
         [Fact]
+        public void TypedTextIsKeptWhenTheNoteMovesOrAnotherIsShown()
+        {
+            formMain form = TestEnv.OpenMain(TestEnv.ThreeNotes);
+            TreeView tree = TestEnv.Get<TreeView>(form, "tvNotes");
+            RichTextBox editor = TestEnv.Get<RichTextBox>(form, "rtfEdit");
+            tree.SelectedNode = TestEnv.Node(tree, "Work/B");
+            editor.SelectedText = "typed text ";
+            TestEnv.Get<ToolStripButton>(form, "tbMainMoveUp").PerformClick();
+            Assert.Equal("B", tree.SelectedNode.Text);
+            Assert.Contains("typed text", editor.Text);
+            Assert.Contains("typed text", Notes.NotesList[(int)tree.SelectedNode.Tag].Text);
+
+            TestEnv.Get<ComboBox>(form, "cmbSearch").Text = "beta";
+            TestEnv.Get<ComboBox>(form, "cmbReplace").Text = "delta";
+            TestEnv.Click(form, "btnReplaceAll_Click");
+            tree.SelectedNode = TestEnv.Node(tree, "Work/A");
+            tree.SelectedNode = TestEnv.Node(tree, "Work/B");
+            Assert.StartsWith("typed text delta", editor.Text);
+            TestEnv.Close(form);
+        }
+
+        [Fact]
         public void ExecuteSelectionShowsAnErrorWhenNothingOpensIt()
         {
             RichTextBox editor;
