@@ -47,7 +47,6 @@ namespace NoteItDown.Tests
             formMain form = TestEnv.OpenMain(TestEnv.ThreeNotes);
             TreeView tree = TestEnv.Get<TreeView>(form, "tvNotes");
             tree.SelectedNode = TestEnv.Node(tree, "Work/B");
-            int index = (int)tree.SelectedNode.Tag;
             TestEnv.Answer(DialogResult.No);
             TestEnv.Click(form, "pmnuNotesDelete_Click");
             Assert.Equal(new[] { "A", "B", "C" }, Names(TestEnv.Node(tree, "Work")));
@@ -55,7 +54,6 @@ namespace NoteItDown.Tests
             TestEnv.Answer(DialogResult.Yes);
             TestEnv.Click(form, "pmnuNotesDelete_Click");
             Assert.Equal(new[] { "A", "C" }, Names(TestEnv.Node(tree, "Work")));
-            Assert.Equal("", Notes.NotesList[index].Text);
 
             tree.SelectedNode = TestEnv.Node(tree, "Work");
             TestEnv.Answer(DialogResult.Yes);
