@@ -659,7 +659,10 @@ namespace NoteItDown
 
 		private void mnuFilePrintPreview_Click(object sender, EventArgs e)
 		{
+			// Mono's preview leaves its own controller on the document, so the next print would go to the preview.
+			PrintController privController = this.pdPrintDocument.PrintController;
 			this.dlgPrintPreview.ShowDialog();
+			this.pdPrintDocument.PrintController = privController;
 		}
 
 		private void mnuFileExit_Click(object sender, EventArgs e)

@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.Linq;
@@ -72,6 +73,29 @@ namespace NoteItDown.Tests
             }
             Assert.InRange(pages, 2, 99);
             Assert.Equal(TestEnv.Get<RichTextBox>(form, "rtfEdit").TextLength, TestEnv.Get<int>(form, "_iPrintPosition"));
+
+            // After the preview, File > Print goes to the printer again, not to the preview's controller.
+            // The preview draws its pages (with no printer it shows an error, and again each time that
+            // error is closed), so the dialogs are closed from posted calls, not inside the timer.
+            PrintDocument document = TestEnv.Get<PrintDocument>(form, "pdPrintDocument");
+            PrintController controller = document.PrintController;
+            using (Timer drawer = new Timer { Interval = 50 }, closer = new Timer { Interval = 50 })
+            {
+                drawer.Tick += (s, e) =>
+                {
+                    drawer.Stop();
+                    closer.Start();
+                    TestEnv.Get<PrintPreviewDialog>(form, "dlgPrintPreview").PrintPreviewControl.Refresh();
+                };
+                closer.Tick += (s, e) =>
+                {
+                    foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToArray())
+                        dialog.BeginInvoke((Action)(() => dialog.DialogResult = DialogResult.Cancel));
+                };
+                drawer.Start();
+                TestEnv.Click(form, "mnuFilePrintPreview_Click");
+            }
+            Assert.Same(controller, document.PrintController);
             TestEnv.Close(form);
         }
     }
