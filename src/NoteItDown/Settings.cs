@@ -207,6 +207,7 @@ namespace NoteItDown
 				// The allowed range is 1 to 9. A stored 12 becomes 1, not 9.
 				if(General.BackupMaxFiles < 1 || General.BackupMaxFiles > 9)
 					General.BackupMaxFiles = 1;
+				General.BackupLastFile = xmlSettings.GetValueInt("General.BackupLastFile", 0);
 				General.CloseWithEsc = xmlSettings.GetValueBool("General.CloseWithEsc", false);
 				General.CloseWithEscConfirm = xmlSettings.GetValueBool("General.CloseWithEscConfirm", false);
 				General.StartWithWindowsMinimized = xmlSettings.GetValueBool("General.StartWithWindowsMinimized", false);

@@ -19,6 +19,7 @@ namespace NoteItDown.Tests
             Settings.Window.TopMost = true;
             Settings.General.Language = "English";
             Settings.General.AutoSaveTime = 42;
+            Settings.General.BackupLastFile = 3;
             Settings.General.RecentIncSearchTerms = new List<string> { "a b", "<x&y>" };
             Settings.General.CustomColors = new[] { 1, -2, 0xFFFFFF };
             Settings.Editor.DefaultFont = font;
@@ -28,6 +29,7 @@ namespace NoteItDown.Tests
 
             Settings.Window.Top = 0;
             Settings.Window.TopMost = false;
+            Settings.General.BackupLastFile = 0;
             Settings.General.RecentIncSearchTerms = null;
             Settings.Editor.DefaultFont = null;
             Assert.True(Settings.Load());
@@ -35,6 +37,7 @@ namespace NoteItDown.Tests
             Assert.True(Settings.Window.TopMost);
             Assert.Equal("English", Settings.General.Language);
             Assert.Equal(42, Settings.General.AutoSaveTime);
+            Assert.Equal(3, Settings.General.BackupLastFile);
             Assert.Equal(new[] { "a b", "<x&y>" }, Settings.General.RecentIncSearchTerms);
             Assert.Empty(Settings.General.RecentSearchTerms);
             Assert.Equal(new[] { 1, -2, 0xFFFFFF }, Settings.General.CustomColors);
