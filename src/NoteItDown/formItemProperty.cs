@@ -77,7 +77,7 @@ namespace NoteItDown
                 }
 
                 // Active Icon
-                cmbIcon.SelectedIndex = pubTreeNode.ImageIndex - 1 - 1;
+                cmbIcon.SelectedIndex = pubNodeProperties.ImageIndex - 1 - 1;
             }  
             else
             {
@@ -100,7 +100,7 @@ namespace NoteItDown
                 }
 
                 // Active Icon
-                cmbIcon.SelectedIndex = pubTreeNode.ImageIndex - 25 - 1;
+                cmbIcon.SelectedIndex = pubNodeProperties.ImageIndex - 25 - 1;
             }
         }
         /// <summary>

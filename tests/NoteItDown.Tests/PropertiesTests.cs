@@ -78,5 +78,22 @@ namespace NoteItDown.Tests
             Assert.Equal(18, TestEnv.Node(tree, "Work").ImageIndex);
             TestEnv.Close(form);
         }
+
+        [Fact]
+        public void PropertiesDialogStartsOnTheDefaultIconOfANodeWithNone()
+        {
+            formMain form = TestEnv.OpenMain(Db);
+            TreeView tree = TestEnv.Get<TreeView>(form, "tvNotes");
+            foreach (string path in new[] { "Home", "Home/E" })
+            {
+                tree.SelectedNode = TestEnv.Node(tree, path);
+                tree.SelectedNode.ImageIndex = -1;
+                TestEnv.Answer(DialogResult.OK);
+                TestEnv.Click(form, "pmnuNotesProperties_Click");
+            }
+            Assert.Equal(18, TestEnv.Node(tree, "Home").ImageIndex);
+            Assert.Equal(28, TestEnv.Node(tree, "Home/E").ImageIndex);
+            TestEnv.Close(form);
+        }
     }
 }
