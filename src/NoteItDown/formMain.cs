@@ -22,6 +22,7 @@ namespace NoteItDown
 		private int[] privTabWidthArray = new int[32];
 		private string privTabSpaceWidthString = "";
 		private bool privExitApp;
+		private bool privLoadFailed;
 		private bool privNoPosSizeUpdate;
 		private bool privNoSelectionChangedUpdate;
 		private bool privNoSetFocus;
@@ -423,6 +424,8 @@ namespace NoteItDown
 			if (Notes.Load(Settings.Config.UserDataPath + "NoteItDown.db", this.tvNotes) < 0)
 			{
 				MessageBox.Show(Lng.Str("Main.MsgDatabaseLoadErrorText", "Die Datenbank konnte nicht geladen werden."), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+				// The tree holds none of the file's notes, so this close neither saves nor minimizes.
+				this.privLoadFailed = true;
 				this.Close();
 				return;
 			}
@@ -467,8 +470,9 @@ namespace NoteItDown
 			{
 				privMinimize = !privMinimize;
 			}
-			// Closes not started by the user, such as a Windows shutdown, never minimize.
-			if (e.CloseReason != System.Windows.Forms.CloseReason.UserClosing)
+			// Closes not started by the user, such as a Windows shutdown, never minimize, and
+			// neither does the close after a failed load.
+			if (e.CloseReason != System.Windows.Forms.CloseReason.UserClosing || this.privLoadFailed)
 			{
 				privMinimize = false;
 			}
@@ -477,7 +481,11 @@ namespace NoteItDown
 
 			// ggfls. Änderungen speichern
 			var res = default(DialogResult);
-			if (Settings.General.AutoSaveOnExit)
+			if (this.privLoadFailed)
+			{
+				res = System.Windows.Forms.DialogResult.No;
+			}
+			else if (Settings.General.AutoSaveOnExit)
 			{
 				res = System.Windows.Forms.DialogResult.Yes;
 			}

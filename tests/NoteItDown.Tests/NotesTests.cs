@@ -59,11 +59,13 @@ namespace NoteItDown.Tests
         [Fact]
         public void BrokenDatabaseShowsAnErrorAndClosesTheWindow()
         {
-            TestEnv.Prepare("<NoteItDown><Notes>");
+            string db = TestEnv.Prepare("<NoteItDown><Notes>", "<Settings><General><MinimizeOnClose>True</MinimizeOnClose>"
+                + "<ShowInNotifyOnClose>True</ShowInNotifyOnClose></General></Settings>") + "NoteItDown.db";
             string[] box = TestEnv.Answer(DialogResult.OK);
             formMain form = TestEnv.Start();
             Assert.Equal("NoteItDown", box[0]);
-            Assert.True(form.IsDisposed || !form.Visible);
+            Assert.True(form.IsDisposed);
+            Assert.Equal("<NoteItDown><Notes>", File.ReadAllText(db));
         }
 
         [Fact]
