@@ -1571,7 +1571,7 @@ namespace NoteItDown
 				return;
 			}
 			// Auf sich selbst geht ned
-			if (privTreeNode.Equals(privTargetNode))
+			if (privTreeNode == null || privTreeNode.Equals(privTargetNode))
 			{
 				return;
 			}

@@ -1,3 +1,4 @@
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -107,6 +108,24 @@ namespace NoteItDown.Tests
             TestEnv.Click(form, "pmnuNotesMoveLeft_Click");
             Assert.Equal(new[] { "Work", "A" }, Names(tree.Nodes[0]));
             Assert.Equal("A", tree.SelectedNode.Text);
+            TestEnv.Close(form);
+        }
+
+        [Fact]
+        public void DragAndDropMovesANodeAndRefusesText()
+        {
+            formMain form = TestEnv.OpenMain(TestEnv.ThreeNotes);
+            TreeView tree = TestEnv.Get<TreeView>(form, "tvNotes");
+            TreeNode home = TestEnv.Node(tree, "Home");
+            Point over = tree.PointToScreen(new Point(home.Bounds.X + 2, home.Bounds.Y + 2));
+            DragEventArgs drag = new DragEventArgs(new DataObject("dragged text"), 0, over.X, over.Y, DragDropEffects.All, DragDropEffects.None);
+            TestEnv.Call(form, "tvNotes_DragOver", tree, drag);
+            Assert.Equal(DragDropEffects.None, drag.Effect);
+
+            drag = new DragEventArgs(new DataObject(TestEnv.Node(tree, "Work/A")), 0, over.X, over.Y, DragDropEffects.Move, DragDropEffects.None);
+            TestEnv.Call(form, "tvNotes_DragOver", tree, drag);
+            TestEnv.Call(form, "tvNotes_DragDrop", tree, drag);
+            Assert.Equal(new[] { "A" }, Names(home));
             TestEnv.Close(form);
         }
     }
