@@ -2070,8 +2070,9 @@ namespace NoteItDown
 			{
 				privSearchCase = System.StringComparison.CurrentCultureIgnoreCase;
 			}
-			// Replace-all always begins at the start of the text, whatever the selection was.
-			this.rtfEdit.SelectionStart = 0;
+			// Replace-all begins at the start of the text, or at its end when searching backwards,
+			// whatever the selection was.
+			this.rtfEdit.SelectionStart = this.rbSearchPrev.Checked ? this.rtfEdit.TextLength : 0;
 			this.rtfEdit.SelectionLength = 0;
 			while (true)
 			{
@@ -2085,7 +2086,7 @@ namespace NoteItDown
 						{
 							privSelStart--;
 						}
-						privPos = this.rtfEdit.Text.LastIndexOf(this.cmbSearch.Text, privSelStart, privSearchCase);
+						privPos = this.rtfEdit.Text.LastIndexOf(this.cmbSearch.Text, privSelStart - 1, privSearchCase);
 					}
 					else
 					{
@@ -2107,9 +2108,13 @@ namespace NoteItDown
 				}
 				this.rtfEdit.SelectionStart = privPos;
 				this.rtfEdit.SelectionLength = this.cmbSearch.Text.Length;
-				// Each replacement leaves the caret after the inserted text, and the next search
-				// continues from there.
+				// Each replacement leaves the caret after the inserted text, or before it when
+				// searching backwards, and the next search continues from there.
 				this.rtfEdit.SelectedText = this.cmbReplace.Text;
+				if (this.rbSearchPrev.Checked)
+				{
+					this.rtfEdit.SelectionStart = privPos;
+				}
 			}
 			this.rtfEdit.ScrollToCaret();
 			// Suchausdruck in Liste einfügen

@@ -159,6 +159,12 @@ namespace NoteItDown.Tests
             TestEnv.Click(form, "btnReplaceAll_Click");
             Assert.Equal("dog dog dog", editor.Text);
             Assert.Equal("cat", TestEnv.Get<ComboBox>(form, "cmbSearch").Items[0]);
+
+            TestEnv.Get<RadioButton>(form, "rbSearchPrev").Checked = true;
+            TestEnv.Get<ComboBox>(form, "cmbSearch").Text = "dog";
+            TestEnv.Get<ComboBox>(form, "cmbReplace").Text = "hot dog";
+            TestEnv.Click(form, "btnReplaceAll_Click");
+            Assert.Equal("hot dog hot dog hot dog", editor.Text);
             TestEnv.Close(form);
         }
 
