@@ -204,7 +204,7 @@ namespace NoteItDown
 
         public static Boolean IsMailAddress(String sAddress)
         {
-            return Regex.IsMatch(sAddress, "^[_a-z0-9-]+(\\.[_a-z0-9-]+)*@[a-z0-9-]+(\\.[a-z0-9-]+)*(\\.[a-z]{2,6})$");
+            return Regex.IsMatch(sAddress, "^[_a-z0-9-]+(\\.[_a-z0-9-]+)*@[a-z0-9-]+(\\.[a-z0-9-]+)*(\\.[a-z]{2,6})$", RegexOptions.IgnoreCase);
         }
 
         /// <summary>

@@ -199,6 +199,7 @@ namespace NoteItDown.Tests
             string[] box = TestEnv.Answer(DialogResult.OK);
             TestEnv.Click(form, "mnuExtrasExecuteSel_Click");
             Assert.Equal("Auswahl ausführen", box[0]);
+            Assert.True(Fnc.IsMailAddress("Max.Muster@Example.COM"));
             TestEnv.Close(form);
         }
     }
