@@ -30,7 +30,7 @@ namespace NoteItDown {
 					// character.
 					string str = string.Join( '\x01'.ToString(), args );
 					WinAPI.COPYDATA MyData = new WinAPI.COPYDATA();
-					MyData.dwData = 0; // Dummy
+					MyData.dwData = IntPtr.Zero; // Dummy
 					// Length plus one for the terminating null; as an ANSI string this is a byte
 					// count only while each character converts to one byte.
 					MyData.cbData = (uint)(str.Length + 1); //for the \0
@@ -39,7 +39,7 @@ namespace NoteItDown {
 					Marshal.StructureToPtr( MyData, ptrCopyData, true );
 					// SendMessage blocks until the receiver has handled the message, which is why
 					// the buffer can be freed right after.
-					WinAPI.SendMessage( (uint)hWnd, WinAPI.WM_COPYDATA, (uint)0, (uint)ptrCopyData );
+					WinAPI.SendMessage( hWnd, WinAPI.WM_COPYDATA, (uint)0, ptrCopyData );
 					Marshal.FreeHGlobal( ptrCopyData );
 					Fnc.SwitchToInstance( hWnd );
 					HlpMain.LoadingMutex.ReleaseMutex();

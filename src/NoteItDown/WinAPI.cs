@@ -56,11 +56,11 @@ namespace NoteItDown {
 		[DllImport("user32.dll", EntryPoint = "SendMessage")]
 		public static extern uint SendMessageStr(IntPtr hWnd, UInt32 message, UInt32 data, string s);
 		/// <summary>
-		/// Handles and lParam are squeezed into 32-bit uint here, so pointers passed through this
-		/// overload are only valid in a 32-bit process.
+		/// The handle and lParam keep the pointer size, so a pointer can be passed as lParam in a
+		/// 32-bit or a 64-bit process.
 		/// </summary>
 		[DllImport("user32.dll")]
-		public static extern uint SendMessage(uint hWnd, uint Msg, uint wParam, uint lParam);
+		public static extern uint SendMessage(IntPtr hWnd, uint Msg, uint wParam, IntPtr lParam);
 
 		[DllImport("user32.dll")]
 		public static extern IntPtr CreateWindowEx(uint dwExStyle, String lpClassName, string lpWindowName, uint dwStyle, uint x, uint y, uint width, uint height, IntPtr hWndParent, uint hMenu, IntPtr hInstance, string lpParam);
@@ -161,7 +161,7 @@ namespace NoteItDown {
 		/// receiving window may read that memory, and only while the message is being handled.
 		/// </summary>
 		public struct COPYDATA {
-			public uint dwData;
+			public IntPtr dwData;
 			public uint cbData;
 			public IntPtr lpData;
 		};
