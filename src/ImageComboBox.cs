@@ -52,6 +52,11 @@ public class ImageComboBox : ComboBox
                         TextRenderer.DrawText(e.Graphics, item.Text, item.Font, new Point(e.Bounds.Left + mImageList.ImageSize.Width, e.Bounds.Top), item.ForeColor);
                     }
                 }
+                else
+                {
+                    // Without an image list the entry is drawn as plain text.
+                    TextRenderer.DrawText(e.Graphics, this.Items[e.Index].ToString(), e.Font, new Point(e.Bounds.Left, e.Bounds.Top), e.ForeColor);
+                }
             }
             else
             {

@@ -364,7 +364,7 @@ namespace NoteItDown
         /// </summary>
         public static String LoadTextFile(String sFileName, Encoding encEncoding)
         {
-            FileStream fsFile;
+            FileStream fsFile = null;
             StreamReader srReader;
             String sBuffer = "";
 
@@ -380,6 +380,8 @@ namespace NoteItDown
             }
             catch 
             {
+                if (fsFile != null)
+                    fsFile.Close();
                 return "";
             }
         }

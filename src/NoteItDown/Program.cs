@@ -31,9 +31,8 @@ namespace NoteItDown {
 					string str = string.Join( '\x01'.ToString(), args );
 					WinAPI.COPYDATA MyData = new WinAPI.COPYDATA();
 					MyData.dwData = IntPtr.Zero; // Dummy
-					// Length plus one for the terminating null; as an ANSI string this is a byte
-					// count only while each character converts to one byte.
-					MyData.cbData = (uint)(str.Length + 1); //for the \0
+					// The byte count of the ANSI string plus one for the terminating null.
+					MyData.cbData = (uint)(System.Text.Encoding.Default.GetByteCount( str ) + 1); //for the \0
 					MyData.lpData = Marshal.StringToHGlobalAnsi( str );
 					IntPtr ptrCopyData = Marshal.AllocHGlobal( Marshal.SizeOf( MyData ) );
 					Marshal.StructureToPtr( MyData, ptrCopyData, true );
@@ -41,8 +40,9 @@ namespace NoteItDown {
 					// the buffer can be freed right after.
 					WinAPI.SendMessage( hWnd, WinAPI.WM_COPYDATA, (uint)0, ptrCopyData );
 					Marshal.FreeHGlobal( ptrCopyData );
+					Marshal.FreeHGlobal( MyData.lpData );
 					Fnc.SwitchToInstance( hWnd );
-					HlpMain.LoadingMutex.ReleaseMutex();
+					try { HlpMain.LoadingMutex.ReleaseMutex(); } catch { }
 				}
 				return;
 			}

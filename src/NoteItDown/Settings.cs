@@ -120,6 +120,7 @@ namespace NoteItDown
                     {
                         // Cancelling the first-start dialog ends this thread's message loop and
                         // reports failure, so the caller must not go on to Load.
+                        frmConfig.Dispose();
                         Application.ExitThread();
                         return false;
                     }

@@ -1972,7 +1972,7 @@ namespace NoteItDown
 			{
 				this.SetNodeProperties(privNote, privProperties.pubNodeProperties);
 			}
-			privProperties.Close();
+			privProperties.Dispose();
 		}
 		#endregion Steuerelemente
 
