@@ -3,7 +3,7 @@ using System.Drawing;
 
 /// <summary>
 /// A drop-down that draws an icon from ImageList beside each ImageComboItem. Entries of any other
-/// type are drawn as plain text.
+/// type, and every entry while no ImageList is set, are drawn as plain text.
 /// </summary>
 public class ImageComboBox : ComboBox
 {
@@ -30,32 +30,24 @@ public class ImageComboBox : ComboBox
         // rectangle are drawn.
         if (e.Index >= 0)
         {
-            if (this.Items[e.Index] is ImageComboItem)
+            if (this.Items[e.Index] is ImageComboItem && mImageList != null)
             {
-                if (mImageList != null)
-                {
-                    ImageComboItem item = (ImageComboItem)this.Items[e.Index];
-                    // A missing font or colour is taken from the event and stored on the item, so
-                    // later draws reuse it.
-                    if (item.Font == null) item.Font = e.Font;
-                    if (item.ForeColor == System.Drawing.Color.Empty) item.ForeColor = e.ForeColor;
+                ImageComboItem item = (ImageComboItem)this.Items[e.Index];
+                // A missing font or colour is taken from the event and stored on the item, so
+                // later draws reuse it.
+                if (item.Font == null) item.Font = e.Font;
+                if (item.ForeColor == System.Drawing.Color.Empty) item.ForeColor = e.ForeColor;
 
-                    if (item.ImageIndex != -1)
-                    {
-                        mImageList.Draw(e.Graphics, e.Bounds.Left, e.Bounds.Top, item.ImageIndex);
-                        TextRenderer.DrawText(e.Graphics, item.Text, item.Font, new Point(e.Bounds.Left + mImageList.ImageSize.Width, e.Bounds.Top), item.ForeColor);
-                    }
-                    else
-                    {
-                        // Text is shifted by the image width even without an icon, so all texts
-                        // line up in one column.
-                        TextRenderer.DrawText(e.Graphics, item.Text, item.Font, new Point(e.Bounds.Left + mImageList.ImageSize.Width, e.Bounds.Top), item.ForeColor);
-                    }
+                if (item.ImageIndex != -1)
+                {
+                    mImageList.Draw(e.Graphics, e.Bounds.Left, e.Bounds.Top, item.ImageIndex);
+                    TextRenderer.DrawText(e.Graphics, item.Text, item.Font, new Point(e.Bounds.Left + mImageList.ImageSize.Width, e.Bounds.Top), item.ForeColor);
                 }
                 else
                 {
-                    // Without an image list the entry is drawn as plain text.
-                    TextRenderer.DrawText(e.Graphics, this.Items[e.Index].ToString(), e.Font, new Point(e.Bounds.Left, e.Bounds.Top), e.ForeColor);
+                    // Text is shifted by the image width even without an icon, so all texts
+                    // line up in one column.
+                    TextRenderer.DrawText(e.Graphics, item.Text, item.Font, new Point(e.Bounds.Left + mImageList.ImageSize.Width, e.Bounds.Top), item.ForeColor);
                 }
             }
             else
