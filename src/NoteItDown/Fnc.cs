@@ -192,10 +192,9 @@ namespace NoteItDown
 
             if (hWnd != IntPtr.Zero)
             {
-                // 9 is SW_RESTORE. Without it, a minimized window would come forward but stay
-                // iconic.
+                // Without SW_RESTORE, a minimized window would come forward but stay iconic.
                 if (WinAPI.IsIconic(hWnd) != 0)
-                    WinAPI.ShowWindow(hWnd, 9);
+                    WinAPI.ShowWindow(hWnd, WinAPI.SW_RESTORE);
                 WinAPI.SetForegroundWindow(hWnd);
             }
         }

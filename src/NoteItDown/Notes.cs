@@ -204,8 +204,8 @@ namespace NoteItDown
                         // Folder images start one slot after the root image at index 0, so an icon
                         // number N shows image N + 1. For example the default 17 shows image 18.
                         // This matches FOLDER_ICON_INDEX_OFFSET, which Save subtracts again.
-                        tnEntry.ImageIndex = iIcon + 1;
-                        tnEntry.SelectedImageIndex = iIcon + 1;
+                        tnEntry.ImageIndex = iIcon + Notes.FOLDER_ICON_INDEX_OFFSET;
+                        tnEntry.SelectedImageIndex = iIcon + Notes.FOLDER_ICON_INDEX_OFFSET;
 
                         sColor = Fnc.XmlGetAttribValueByName(xnNode, "fcolor", "", false).Trim();
                         if (sColor != "")

@@ -62,13 +62,13 @@ namespace NoteItDown
                  {
                     // Combo label 17 is image index 18, the same index RefreshTreeView uses when a
                     // folder has no image (-1).
-                    if ((i - 1) == 17)
+                    if ((i - Notes.FOLDER_ICON_INDEX_OFFSET) == Notes.FOLDER_ICON_INDEX_DEFAULT)
                     {
-                        sIconText = Lng.Str("NodeProperties.cmbIcon.Folder.Default", "Ordner-Symbol {0} (Standard)", (i - 1).ToString());
+                        sIconText = Lng.Str("NodeProperties.cmbIcon.Folder.Default", "Ordner-Symbol {0} (Standard)", (i - Notes.FOLDER_ICON_INDEX_OFFSET).ToString());
                     }
                     else
                     {
-                        sIconText = Lng.Str("NodeProperties.cmbIcon.Folder.Normal", "Ordner-Symbol {0}", (i - 1).ToString());
+                        sIconText = Lng.Str("NodeProperties.cmbIcon.Folder.Normal", "Ordner-Symbol {0}", (i - Notes.FOLDER_ICON_INDEX_OFFSET).ToString());
                     }
                     // Adding items does not select one, so the SelectedIndexChanged handler runs
                     // only when SelectedIndex is set below.
@@ -77,7 +77,7 @@ namespace NoteItDown
                 }
 
                 // Active Icon
-                cmbIcon.SelectedIndex = pubNodeProperties.ImageIndex - 1 - 1;
+                cmbIcon.SelectedIndex = pubNodeProperties.ImageIndex - Notes.FOLDER_ICON_INDEX_OFFSET - 1;
             }  
             else
             {
@@ -87,20 +87,20 @@ namespace NoteItDown
                 {
                     // Label 3 is image index 28, the same index RefreshTreeView uses for a note
                     // with no image (-1).
-                    if ((i - 25) == 3)
+                    if ((i - Notes.NOTE_ICON_INDEX_OFFSET) == Notes.NOTE_ICON_INDEX_DEFAULT)
                     {
-                        sIconText = Lng.Str("NodeProperties.cmbIcon.Note.Default", "Notiz-Symbol {0} (Standard)", (i - 25).ToString());
+                        sIconText = Lng.Str("NodeProperties.cmbIcon.Note.Default", "Notiz-Symbol {0} (Standard)", (i - Notes.NOTE_ICON_INDEX_OFFSET).ToString());
                     }
                     else
                     {
-                        sIconText = Lng.Str("NodeProperties.cmbIcon.Note.Normal", "Notiz-Symbol {0}", (i - 25).ToString());
+                        sIconText = Lng.Str("NodeProperties.cmbIcon.Note.Normal", "Notiz-Symbol {0}", (i - Notes.NOTE_ICON_INDEX_OFFSET).ToString());
                     }
                     cmbItem = new ImageComboItem(sIconText, i);
                     cmbIcon.Items.Add(cmbItem);
                 }
 
                 // Active Icon
-                cmbIcon.SelectedIndex = pubNodeProperties.ImageIndex - 25 - 1;
+                cmbIcon.SelectedIndex = pubNodeProperties.ImageIndex - Notes.NOTE_ICON_INDEX_OFFSET - 1;
             }
         }
         /// <summary>
@@ -152,11 +152,11 @@ namespace NoteItDown
             // Set Icon
             if (pubNodeProperties.NodeType == Notes.ETreeNodeType.Folder)
             {
-                pubNodeProperties.ImageIndex = cmbIcon.SelectedIndex + 1 + 1;
+                pubNodeProperties.ImageIndex = cmbIcon.SelectedIndex + 1 + Notes.FOLDER_ICON_INDEX_OFFSET;
             }
             else
             {
-                pubNodeProperties.ImageIndex = cmbIcon.SelectedIndex + 1 + 25;
+                pubNodeProperties.ImageIndex = cmbIcon.SelectedIndex + 1 + Notes.NOTE_ICON_INDEX_OFFSET;
             }
             RefreshTreeView();
         }

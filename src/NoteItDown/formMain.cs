@@ -157,13 +157,13 @@ namespace NoteItDown
 			this.UpdateLanguage();
 		}
 		/// <summary>
-		/// Message 74 is treated as a request to bring this instance to the front and is not passed
+		/// WM_COPYDATA is treated as a request to bring this instance to the front and is not passed
 		/// on.
 		/// </summary>
 		protected override void WndProc(ref Message m)
 		{
 			// Behandlungsroutine für Meldungen
-			if (m.Msg == 74)
+			if (m.Msg == WinAPI.WM_COPYDATA)
 			{
 				// Es wird versucht, eine zweite Programminstanz zu starten
 				this.Cursor = Cursors.WaitCursor;
@@ -175,7 +175,7 @@ namespace NoteItDown
 			// A minimize request is intercepted here. Depending on the setting, the form either
 			// hides behind the tray icon or minimizes normally, and base.WndProc is skipped in
 			// both cases.
-			if (m.Msg == 5 && (int)m.WParam == 1)
+			if (m.Msg == WinAPI.WM_SIZE && (int)m.WParam == 1)
 			{
 				// WM_SIZE mit SIZE_MINIMIZED (Fenster wird minimiert)
 				if (Settings.General.ShowInNotifyOnMinimize)
@@ -840,7 +840,7 @@ namespace NoteItDown
 			try
 			{
 				var privProc = new Process();
-				if ((Lng.CurrentLanguage == "Deutsch (intern)"))
+				if (Lng.CurrentLanguage == Lng.DefaultLanguageName)
 				{
 					privProc.StartInfo.FileName = "https://www.vendor.example/de/software/noteitdown";
 				}
@@ -884,7 +884,7 @@ namespace NoteItDown
 			try
 			{
 				var privProc = new Process();
-				if ((Lng.CurrentLanguage == "Deutsch (intern)"))
+				if (Lng.CurrentLanguage == Lng.DefaultLanguageName)
 				{
 					privProc.StartInfo.FileName = "https://www.vendor.example/de/support";
 				}
