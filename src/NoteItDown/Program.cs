@@ -13,11 +13,11 @@ namespace NoteItDown {
 			// Stored first so both the first instance and a forwarding second instance can use the
 			// arguments.
 			HlpMain.CmdLineArgs = args;
-			Mutex m = null; bool b = false;
-			try { m = new Mutex( true, "Cyreria_NoteItDown_CreateMutex", out b ); } catch { }
-			// b is false when the mutex already existed, meaning another instance is running; it
-			// is also false when creating the mutex threw.
-			if (!b) {
+			Mutex instanceMutex = null; bool createdNew = false;
+			try { instanceMutex = new Mutex( true, "Cyreria_NoteItDown_CreateMutex", out createdNew ); } catch { }
+			// createdNew is false when the mutex already existed, meaning another instance is
+			// running; it is also false when creating the mutex threw.
+			if (!createdNew) {
 				try {
 					HlpMain.LoadingMutex = new Mutex( true, "Cyreria_NoteItDown_LoadingMutex" );
 					// Waits up to 60 seconds for the running instance to release this mutex before
@@ -54,7 +54,7 @@ namespace NoteItDown {
 			Application.Run( new formMain() );
 			// Released only after the main window closes, so for the whole run later starts are
 			// detected as second instances.
-			try { m.ReleaseMutex(); } catch { }
+			try { instanceMutex.ReleaseMutex(); } catch { }
 		}
 	}
 }

@@ -20,7 +20,7 @@ namespace NoteItDown {
 		public const uint WM_GETDLGCODE = 0x0087;
 		public const uint WM_KEYDOWN = 0x0100;
 		public const uint WM_KEYUP = 0x0101;
-		public const uint WM_KEYCHAR = 0x0102;
+		public const uint WM_CHAR = 0x0102;
 		public const uint WM_SYSCOMMAND = 0x0112;
 		public const uint WM_DROPFILES = 0x0233;
 

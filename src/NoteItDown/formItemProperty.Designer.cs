@@ -147,7 +147,7 @@ namespace NoteItDown
             this.cmbIcon.Name = "cmbIcon";
             this.cmbIcon.Size = new System.Drawing.Size(237, 22);
             this.cmbIcon.TabIndex = 8;
-            this.cmbIcon.SelectedIndexChanged += new System.EventHandler(this.cmbNoteIcon_SelectedIndexChanged);
+            this.cmbIcon.SelectedIndexChanged += new System.EventHandler(this.cmbIcon_SelectedIndexChanged);
             // 
             // grpPreview
             // 

@@ -147,7 +147,7 @@ namespace NoteItDown
         /// Inverse of the mapping in Load: for a folder, combo index 16 gives image index 18; for a
         /// note, combo index 2 gives image index 28.
         /// </summary>
-        private void cmbNoteIcon_SelectedIndexChanged(object sender, EventArgs e)
+        private void cmbIcon_SelectedIndexChanged(object sender, EventArgs e)
         {
             // Set Icon
             if (pubNodeProperties.NodeType == Notes.ETreeNodeType.Folder)
@@ -205,14 +205,14 @@ namespace NoteItDown
             }
             else
             {
-                TreeNode tnExampleFolder2 = tnParentNode.Nodes.Add("Folder", Lng.Str("NodeProperties.Preview.ExampleFolder", "Beispiel-Ordner") + " ", 18, 18);
+                tnExampleFolder = tnParentNode.Nodes.Add("Folder", Lng.Str("NodeProperties.Preview.ExampleFolder", "Beispiel-Ordner") + " ", 18, 18);
                 // Same defaulting for notes, using image index 28.
                 if (pubNodeProperties.ImageIndex == -1)
                 {
                     pubNodeProperties.ImageIndex = 28;
                 }
-                tnExampleNote = tnExampleFolder2.Nodes.Add("Note", pubTreeNode.Text + " ", pubNodeProperties.ImageIndex, pubNodeProperties.ImageIndex);
-                tnExampleFolder2.Expand();
+                tnExampleNote = tnExampleFolder.Nodes.Add("Note", pubTreeNode.Text + " ", pubNodeProperties.ImageIndex, pubNodeProperties.ImageIndex);
+                tnExampleFolder.Expand();
 
                 tnExampleNote.ForeColor = pubNodeProperties.ForeColor;
                 tnExampleNote.BackColor = pubNodeProperties.BackColor;

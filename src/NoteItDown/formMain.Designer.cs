@@ -1263,7 +1263,7 @@ namespace NoteItDown
 			this.tbFormatUnindent.Name = "tbFormatUnindent";
 			this.tbFormatUnindent.Size = new System.Drawing.Size(23, 20);
 			this.tbFormatUnindent.Text = "Ausrücken";
-			this.tbFormatUnindent.Click += new System.EventHandler(this.tbFormatUnintend_Click);
+			this.tbFormatUnindent.Click += new System.EventHandler(this.tbFormatUnindent_Click);
 			// 
 			// toolStripSeparator5
 			// 

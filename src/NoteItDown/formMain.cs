@@ -16,7 +16,7 @@ namespace NoteItDown
 			this.InitializeComponent();
 			// The hosted ComboBox is reached directly because ToolStripComboBox does not expose
 			// PreviewKeyDown.
-			this.tbNoteIncSearch.ComboBox.PreviewKeyDown += new PreviewKeyDownEventHandler(this.tbMainIncSearchComboBox_PreviewKeyDown);
+			this.tbNoteIncSearch.ComboBox.PreviewKeyDown += new PreviewKeyDownEventHandler(this.tbNoteIncSearchComboBox_PreviewKeyDown);
 		}
 		#region Hilfsroutinen
 		private int[] privTabWidthArray = new int[32];
@@ -280,12 +280,12 @@ namespace NoteItDown
 			}
 
 			// Tabulatorenarrays ausfüllen
-			int num2 = 0;
+			int privTabPos = 0;
 			for (int i = 0; i < 32; i++)
 			{
 				// Tab stops are 20 units apart, 32 in total: 20, 40, 60 … 640.
-				num2 += 20; // 20 = 1 cm
-				this.privTabWidthArray[i] = num2;
+				privTabPos += 20; // 20 = 1 cm
+				this.privTabWidthArray[i] = privTabPos;
 			}
 
 			// Dummy-Editor unsichtbar machen/initialisieren
@@ -1000,7 +1000,7 @@ namespace NoteItDown
 			}
 		}
 
-		private void tbMainIncSearchComboBox_PreviewKeyDown(object sender, System.Windows.Forms.PreviewKeyDownEventArgs e)
+		private void tbNoteIncSearchComboBox_PreviewKeyDown(object sender, System.Windows.Forms.PreviewKeyDownEventArgs e)
 		{
 			if (e.Control)
 			{
@@ -1493,7 +1493,7 @@ namespace NoteItDown
 			this.rtfEdit.Focus();
 		}
 
-		private void tbFormatUnintend_Click(object sender, EventArgs e)
+		private void tbFormatUnindent_Click(object sender, EventArgs e)
 		{
 			// The indent goes down by 20 per click and never below 0.
 			this.rtfEdit.SelectionIndent -= 20;
