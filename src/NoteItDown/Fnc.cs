@@ -450,7 +450,7 @@ namespace NoteItDown
             for (int i = 0; i < iStrLength; i++)
             {
                 // Two upper-case digits per byte with a leading zero, so 0x0A becomes "0A".
-                strBuilder.Append(StrRight("0" + Convert.ToByte(bBytes[i]).ToString("X"), 2));
+                strBuilder.Append(StrRight("0" + bBytes[i].ToString("X"), 2));
             }
 
             return strBuilder.ToString();

@@ -38,8 +38,7 @@ namespace NoteItDown {
 			// short.
 			StringBuilder str = new StringBuilder( len + 1 );
 			WinAPI.GetWindowText( hWnd, str, str.Capacity );
-			string s = str.ToString();
-			return s == "NoteItDown";
+			return str.ToString() == "NoteItDown";
 		}
 	}
 }

@@ -38,7 +38,7 @@ namespace NoteItDown {
 					Marshal.StructureToPtr( MyData, ptrCopyData, true );
 					// SendMessage blocks until the receiver has handled the message, which is why
 					// the buffer can be freed right after.
-					WinAPI.SendMessage( hWnd, WinAPI.WM_COPYDATA, (uint)0, ptrCopyData );
+					WinAPI.SendMessage( hWnd, WinAPI.WM_COPYDATA, 0, ptrCopyData );
 					Marshal.FreeHGlobal( ptrCopyData );
 					Marshal.FreeHGlobal( MyData.lpData );
 					Fnc.SwitchToInstance( hWnd );

@@ -10,8 +10,7 @@ namespace NoteItDown
 {
 	public partial class formMain : Form
 	{
-		public
-		formMain()
+		public formMain()
 		{
 			this.InitializeComponent();
 			// The hosted ComboBox is reached directly because ToolStripComboBox does not expose
@@ -351,13 +350,11 @@ namespace NoteItDown
 			// Prüfen ob das Fenster noch am Bildschirm liegt
 			if (Settings.Window.Top + this.Height > Screen.PrimaryScreen.WorkingArea.Height)
 			{
-				var privScreen = Screen.PrimaryScreen.WorkingArea;
-				Settings.Window.Top = privScreen.Height - this.Height;
+				Settings.Window.Top = Screen.PrimaryScreen.WorkingArea.Height - this.Height;
 			}
 			if (Settings.Window.Left + this.Width > Screen.PrimaryScreen.WorkingArea.Width)
 			{
-				var privScreen = Screen.PrimaryScreen.WorkingArea;
-				Settings.Window.Left = privScreen.Width - this.Width;
+				Settings.Window.Left = Screen.PrimaryScreen.WorkingArea.Width - this.Width;
 			}
 			// -1 is kept as the "centre the window" marker. Any smaller value is clamped to 0.
 			if (Settings.Window.Top < -1)
@@ -435,7 +432,7 @@ namespace NoteItDown
 			}
 
 			// Programm als nicht mehr nicht laden andeuten
-			if (!(HlpMain.LoadingMutex == null))
+			if (HlpMain.LoadingMutex != null)
 			{
 				try
 				{
@@ -466,7 +463,7 @@ namespace NoteItDown
 				privMinimize = false;
 			}
 			// Holding Ctrl inverts the minimize-on-close setting for this close.
-			if ((Control.ModifierKeys == Keys.Control))
+			if (Control.ModifierKeys == Keys.Control)
 			{
 				privMinimize = !privMinimize;
 			}
@@ -480,7 +477,7 @@ namespace NoteItDown
 			this.tvNotes.Focus();
 
 			// ggfls. Änderungen speichern
-			var res = default(DialogResult);
+			DialogResult res;
 			if (this.privLoadFailed)
 			{
 				res = System.Windows.Forms.DialogResult.No;
@@ -598,7 +595,7 @@ namespace NoteItDown
 			{
 				// The minimized state is never stored, so the next start does not open minimized
 				// unless the Windows-start option asks for it.
-				if ((this.WindowState != FormWindowState.Minimized))
+				if (this.WindowState != FormWindowState.Minimized)
 				{
 					Settings.Window.State = (int)this.WindowState;
 				}
@@ -778,7 +775,7 @@ namespace NoteItDown
 					privProc.StartInfo.UseShellExecute = true;
 					privProc.Start();
 				}
-				catch (Exception ex)
+				catch (Exception)
 				{
 					MessageBox.Show(Lng.Str("Main.MsgExecuteSelText", "Die Auswahl konnte nicht ausgeführt bzw. geöffnet werden."), Lng.Str("Main.MsgExecuteSelTitle", "Auswahl ausführen"), MessageBoxButtons.OK, MessageBoxIcon.Error);
 				}
@@ -829,7 +826,7 @@ namespace NoteItDown
 				privProc.StartInfo.UseShellExecute = true;
 				privProc.Start();
 			}
-			catch (Exception ex)
+			catch (Exception)
 			{
 				MessageBox.Show(this, Lng.Str("General.Msg.Text.NoHelp", "Die Hilfedatei \"{0}\" konnte nicht geöffnet werden.", privHelpFile), Lng.Str("General.Msg.Title.NoHelp", "Keine Hilfe verfügbar"), MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
@@ -851,7 +848,7 @@ namespace NoteItDown
 				privProc.StartInfo.UseShellExecute = true;
 				privProc.Start();
 			}
-			catch (Exception ex)
+			catch (Exception)
 			{
 				MessageBox.Show(Lng.Str("General.Msg.Text.NoDefaultBrowser", "Ihr Standard-Webbrowser konnte nicht gestartet werden."), Lng.Str("General.Msg.Title.NoDefaultBrowser", "Standard-Webbrowser nicht gefunden"), MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
@@ -872,7 +869,7 @@ namespace NoteItDown
 				privProc.StartInfo.UseShellExecute = true;
 				privProc.Start();
 			}
-			catch (Exception ex)
+			catch (Exception)
 			{
 				MessageBox.Show(Lng.Str("General.Msg.Text.NoDefaultMailer", "Ihr Standard-Mailclient konnte nicht gestartet werden."), Lng.Str("General.Msg.Title.NoDefaultMailer", "Standard-Mailclient nicht gefunden"), MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
@@ -895,7 +892,7 @@ namespace NoteItDown
 				privProc.StartInfo.UseShellExecute = true;
 				privProc.Start();
 			}
-			catch (Exception ex)
+			catch (Exception)
 			{
 				MessageBox.Show(Lng.Str("General.Msg.Text.NoDefaultBrowser", "Ihr Standard-Webbrowser konnte nicht gestartet werden."), Lng.Str("General.Msg.Title.NoDefaultBrowser", "Standard-Webbrowser nicht gefunden"), MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
@@ -1038,7 +1035,7 @@ namespace NoteItDown
 				// For example, "----------" gives 80 dashes.
 				this.rtfEdit.SelectedText = "".PadRight(80, privSender.Text[0]) + "\r\n";
 			}
-			catch (Exception ex)
+			catch (Exception)
 			{
 			}
 		}
@@ -1047,7 +1044,7 @@ namespace NoteItDown
 		#region Format - Schriftart, Stil, Farbe
 		private void tbFormatFont_Click(object sender, EventArgs e)
 		{
-			var privSelectedFont = default(System.Drawing.Font);
+			System.Drawing.Font privSelectedFont;
 			if (this.rtfEdit.SelectionFont != null)
 			{
 				privSelectedFont = this.rtfEdit.SelectionFont;
@@ -1118,7 +1115,7 @@ namespace NoteItDown
 			{
 				return;
 			}
-			var privTempFont = default(System.Drawing.Font);
+			System.Drawing.Font privTempFont;
 			int privSelectionStart = this.rtfEdit.SelectionStart;
 			int privSelectionLength = this.rtfEdit.SelectionLength;
 
@@ -1155,7 +1152,7 @@ namespace NoteItDown
 			{
 				return;
 			}
-			var privTempFont = default(System.Drawing.Font);
+			System.Drawing.Font privTempFont;
 			int privNewSize;
 			try
 			{
@@ -1219,8 +1216,8 @@ namespace NoteItDown
 		private void tbFormatBold_Click(object sender, EventArgs e)
 		{
 			// Ausgewählter Text in Fett setzen / Fett-Stil löschen
-			var privStyle = default(System.Drawing.FontStyle);
-			var privIsBold = default(bool);
+			System.Drawing.FontStyle privStyle;
+			bool privIsBold;
 			int privSelectionStart = this.rtfEdit.SelectionStart;
 			int privSelectionLength = this.rtfEdit.SelectionLength;
 
@@ -1286,8 +1283,8 @@ namespace NoteItDown
 		private void tbFormatItalic_Click(object sender, EventArgs e)
 		{
 			// Ausgewählter Text in Kursiv setzen / Kursiv-Stil löschen
-			var privStyle = default(System.Drawing.FontStyle);
-			var privIsItalic = default(bool);
+			System.Drawing.FontStyle privStyle;
+			bool privIsItalic;
 			int privSelectionStart = this.rtfEdit.SelectionStart;
 			int privSelectionLength = this.rtfEdit.SelectionLength;
 
@@ -1340,8 +1337,8 @@ namespace NoteItDown
 		private void tbFormatUnderline_Click(object sender, EventArgs e)
 		{
 			// Ausgewählter Text in Unterstrichen setzen / Unterstrichen-Stil löschen
-			var privStyle = default(System.Drawing.FontStyle);
-			var privIsUnderline = default(bool);
+			System.Drawing.FontStyle privStyle;
+			bool privIsUnderline;
 			int privSelectionStart = this.rtfEdit.SelectionStart;
 			int privSelectionLength = this.rtfEdit.SelectionLength;
 
@@ -1394,8 +1391,8 @@ namespace NoteItDown
 		private void tbFormatStrikeout_Click(object sender, EventArgs e)
 		{
 			// Ausgewählter Text in Durchgestrichen setzen / Durchgestrichen-Stil löschen
-			var privStyle = default(System.Drawing.FontStyle);
-			var privIsStrikeout = default(bool);
+			System.Drawing.FontStyle privStyle;
+			bool privIsStrikeout;
 			int privSelectionStart = this.rtfEdit.SelectionStart;
 			int privSelectionLength = this.rtfEdit.SelectionLength;
 
@@ -1582,7 +1579,7 @@ namespace NoteItDown
 			}
 
 			// ggfls. Knoten Ausklappen, falls der Zielknoten sonst kein Ziel wäre
-			if (!(privTargetNode.IsExpanded))
+			if (!privTargetNode.IsExpanded)
 			{
 				privTargetNode.Expand();
 			}
@@ -1712,7 +1709,7 @@ namespace NoteItDown
 				this.pmnuNotesAddNote.Enabled = (privType == Notes.ETreeNodeType.NotesRoot) || (privType == Notes.ETreeNodeType.Folder);
 				this.pmnuNotesRename.Enabled = (privType == Notes.ETreeNodeType.Folder) || (privType == Notes.ETreeNodeType.Note);
 				this.pmnuNotesDelete.Enabled = (privType == Notes.ETreeNodeType.Folder) || (privType == Notes.ETreeNodeType.Note);
-				if ((privType == Notes.ETreeNodeType.Note))
+				if (privType == Notes.ETreeNodeType.Note)
 				{
 					this.pmnuNotesRename.Text = Lng.Str("Main.pmnuNotesRename.Note", "Notiz &umbenennen");
 					this.pmnuNotesDelete.Text = Lng.Str("Main.pmnuNotesDelete.Note", "Notiz &löschen");
@@ -1985,7 +1982,7 @@ namespace NoteItDown
 				return;
 			}
 			int privPos = -1;
-			var privSearchCase = default(System.StringComparison);
+			System.StringComparison privSearchCase;
 			int privSelStart = this.rtfEdit.SelectionStart;
 			if (this.chkSearchCase.Checked)
 			{
@@ -2016,7 +2013,7 @@ namespace NoteItDown
 					privPos = this.rtfEdit.Text.IndexOf(this.cmbSearch.Text, privSelStart, privSearchCase);
 				}
 			}
-			catch (Exception ex)
+			catch (Exception)
 			{
 			}
 			if (privPos == -1)
@@ -2059,7 +2056,7 @@ namespace NoteItDown
 				return;
 			}
 			int privPos = -1;
-			var privSearchCase = default(System.StringComparison);
+			System.StringComparison privSearchCase;
 			int privSelStart = this.rtfEdit.SelectionStart;
 			int privSelLength = this.rtfEdit.SelectionLength;
 			if (this.chkSearchCase.Checked)
@@ -2097,7 +2094,7 @@ namespace NoteItDown
 						privPos = this.rtfEdit.Text.IndexOf(this.cmbSearch.Text, privSelStart, privSearchCase);
 					}
 				}
-				catch (Exception ex)
+				catch (Exception)
 				{
 					// An out-of-range start position ends the loop like "not found".
 					break;
@@ -2151,7 +2148,7 @@ namespace NoteItDown
 					// and tabs, so the new line starts at the same indent.
 					for (int i = this.rtfEdit.SelectionStart - 2; i > -1; i--)
 					{
-						if ((this.rtfEdit.Text[i] == '\r' | this.rtfEdit.Text[i] == '\n'))
+						if (this.rtfEdit.Text[i] == '\r' | this.rtfEdit.Text[i] == '\n')
 						{
 							// vorhandene Leerzeichen kopieren
 							i++;
@@ -2196,7 +2193,7 @@ namespace NoteItDown
 				privProc.StartInfo.UseShellExecute = true;
 				privProc.Start();
 			}
-			catch (Exception ex)
+			catch (Exception)
 			{
 				MessageBox.Show(Lng.Str("Main.MsgLinkErrorText", "Der Link konnte nicht geöffnet werden."), Lng.Str("Main.MsgLinkErrorTitle", "Link öffnen"), MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
@@ -2371,7 +2368,7 @@ namespace NoteItDown
 		private void ShowMainForm()
 		{
 			this.Visible = true;
-			if ((this.WindowState == FormWindowState.Minimized))
+			if (this.WindowState == FormWindowState.Minimized)
 			{
 				// The form is restored through the window API rather than WindowState.
 				WinAPI.ShowWindow(this.Handle, WinAPI.SW_RESTORE);
@@ -2419,7 +2416,7 @@ namespace NoteItDown
 			this.timerAutoSave.Enabled = Settings.General.AutoSaveEnabled;
 			// AutoSaveTime is in minutes and the timer needs milliseconds. For example, 5 gives
 			// 300000.
-			this.timerAutoSave.Interval = (int)(Settings.General.AutoSaveTime * 60 * 1000);
+			this.timerAutoSave.Interval = Settings.General.AutoSaveTime * 60 * 1000;
 		}
 
 		// Daten speichern
