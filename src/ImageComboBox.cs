@@ -39,16 +39,10 @@ public class ImageComboBox : ComboBox
                 if (item.ForeColor == System.Drawing.Color.Empty) item.ForeColor = e.ForeColor;
 
                 if (item.ImageIndex != -1)
-                {
                     mImageList.Draw(e.Graphics, e.Bounds.Left, e.Bounds.Top, item.ImageIndex);
-                    TextRenderer.DrawText(e.Graphics, item.Text, item.Font, new Point(e.Bounds.Left + mImageList.ImageSize.Width, e.Bounds.Top), item.ForeColor);
-                }
-                else
-                {
-                    // Text is shifted by the image width even without an icon, so all texts
-                    // line up in one column.
-                    TextRenderer.DrawText(e.Graphics, item.Text, item.Font, new Point(e.Bounds.Left + mImageList.ImageSize.Width, e.Bounds.Top), item.ForeColor);
-                }
+                // Text is shifted by the image width even without an icon, so all texts line up
+                // in one column.
+                TextRenderer.DrawText(e.Graphics, item.Text, item.Font, new Point(e.Bounds.Left + mImageList.ImageSize.Width, e.Bounds.Top), item.ForeColor);
             }
             else
             {
